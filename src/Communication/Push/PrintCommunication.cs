@@ -41,7 +41,7 @@ namespace DallaRel.Labels.EmbeddedClient.Contract.Communication.Push
         public PrinterVendor Vendor { get; set; }
     }
 
-    public class ScaleSettingsCommunication
+    public class ScaleSettingsCommunication : IPushCommunication
     {
         public PushCommunicationType CommunicationType => PushCommunicationType.ScaleSettings;
         public string ScaleId { get; set; }
